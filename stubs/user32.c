@@ -17,7 +17,7 @@ intptr_t GetForegroundWindow(void) { return getenv("EXPLORER_ADDRESS") ? 1 : 0; 
 
 intptr_t FindWindowExW(intptr_t parent, intptr_t after, const uint16_t *cls, const uint16_t *name)
 {
-    for (intptr_t h = after + 1; h < 6; h++)
+    for (intptr_t h = after + 1; h < (intptr_t)(sizeof windows / sizeof *windows); h++)
         if (windows[h].parent == parent && same(cls, windows[h].cls) && (!name || same(name, windows[h].name)))
             return h;
     return 0;
